@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GunRange : MonoBehaviour {
+
+	public static bool Unlimited;
+
+}
