@@ -5,6 +5,13 @@ public class StoreTests : SceneTest {
 	static Product Item (string productId, Product.ProductType type = Product.ProductType.Purchase) =>
 		new Product { productId = productId, type = type };
 
+	InAppStore Paid (string productId) {
+		var store = Store(Item(productId));
+		Frames(1);
+		store.GetComponent<StoreHandler>().Pay(productId);
+		return store;
+	}
+
 	[Fact]
 	public void SetupRestoresOwnedPurchase () {
 		var store = Store(Item("item2"));
@@ -33,9 +40,7 @@ public class StoreTests : SceneTest {
 
 	[Fact]
 	public void PaidItemIsConsumedAndCoinsCountUp () {
-		var store = Store(Item("item1"));
-		Frames(1);
-		store.GetComponent<StoreHandler>().Pay("item1");
+		var store = Paid("item1");
 		store.purchaseProduct(0);
 		Assert.Equal(-124, PlayerPrefs.GetInt("coin"));
 		Assert.True(store.successDialog.activeSelf);
@@ -51,9 +56,7 @@ public class StoreTests : SceneTest {
 
 	[Fact]
 	public void SupportItemShowsSupportDialog () {
-		var store = Store(Item("item5"));
-		Frames(1);
-		store.GetComponent<StoreHandler>().Pay("item5");
+		var store = Paid("item5");
 		store.purchaseProduct(0);
 		Assert.True(store.SupportDialog.activeSelf);
 		Assert.False(PlayerPrefs.HasKey("coin"));
@@ -74,9 +77,7 @@ public class StoreTests : SceneTest {
 
 	[Fact]
 	public void FullHelpIsStored () {
-		var store = Store(Item("fullhelp"));
-		Frames(1);
-		store.GetComponent<StoreHandler>().Pay("fullhelp");
+		var store = Paid("fullhelp");
 		store.purchaseProduct(0);
 		Assert.True(store.HelpBoughtDialog.activeSelf);
 		Assert.Equal(1, PlayerPrefs.GetInt("helpbought"));
@@ -84,9 +85,7 @@ public class StoreTests : SceneTest {
 
 	[Fact]
 	public void UnknownProductIsWrittenAndThrows () {
-		var store = Store(Item("bogus"));
-		Frames(1);
-		store.GetComponent<StoreHandler>().Pay("bogus");
+		var store = Paid("bogus");
 		Assert.Throws<UnassignedReferenceException>(() => store.purchaseProduct(0));
 		Assert.StartsWith("Illegal State for product: bogus", store.txtResult.text);
 	}
