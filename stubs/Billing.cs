@@ -12,7 +12,6 @@ public interface IBillingListener {
 	void OnConsumeFinished (string productId, string purchaseToken);
 }
 
-[Serializable]
 public class Product {
 	public enum ProductType { Purchase, Subscription }
 

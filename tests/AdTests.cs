@@ -13,13 +13,6 @@ public class AdTests : SceneTest {
 	}
 
 	[Fact]
-	public void StartTracksEvent () {
-		RunGame(true, false);
-		Frames(1);
-		Assert.Equal(1, Count("Adjust event tok"));
-	}
-
-	[Fact]
 	public void OncePerInstallTracksOnlyFirstRun () {
 		RunGame(true, true);
 		Frames(1);
@@ -34,6 +27,7 @@ public class AdTests : SceneTest {
 		var onStart = RunGame(true, false);
 		var onCall = RunGame(false, false);
 		Frames(1);
+		Assert.Equal(1, Count("Adjust event tok"));
 		onStart.RunEvent();
 		Assert.Equal(1, Count("Adjust event tok"));
 		onCall.RunEvent();

@@ -34,7 +34,7 @@ namespace UnityEngine {
 		public static void OpenURL (string url) => Debug.Log("OpenURL " + url);
 	}
 
-	public enum ScreenOrientation { Portrait, LandscapeLeft }
+	public enum ScreenOrientation { LandscapeLeft }
 
 	public static class Screen {
 		public static int width { get; set; }
@@ -78,7 +78,6 @@ namespace UnityEngine {
 		public UnassignedReferenceException (string message) : base(message) { }
 	}
 
-	[AttributeUsage(AttributeTargets.Class)]
 	public class RequireComponent : Attribute {
 		public RequireComponent (Type requiredComponent) { }
 	}
