@@ -36,14 +36,12 @@ public class AdTests : SceneTest {
 
 	[Fact]
 	public void AutoRunnerRequestsTracksAndShowsOnceLoaded () {
-		var auto = Add<GoogleAdmobAutoRunner>();
+		Add<GoogleAdmobAutoRunner>();
 		Frames(1);
 		Assert.Contains("LoadAd ca-app-pub-0000000000000000/0000000000 game", Log);
 		Assert.Contains("Adjust event ADJUST_EVENT_TOKEN_AUTORUN", Log);
 		Assert.DoesNotContain("Show", Log);
 		Frames(1);
-		// It has no OnDestroy to unhook itself from the shared instance.
-		RewardBasedVideoAd.Instance.OnAdLoaded -= auto.HandleRewardBasedVideoLoaded;
 		Assert.Equal(1, Count("Show"));
 	}
 

@@ -50,10 +50,9 @@ public class MotionTests : SceneTest {
 		var spinner = Add<RotateSimple>();
 		spinner.RotateSpeed = 10;
 		Frames(1);
-		// Start and OnEnable each run a loop: two steps a frame.
-		Same(Quaternion.Euler(0, 0, -20), spinner.transform.rotation);
+		Same(Quaternion.Euler(0, 0, -10), spinner.transform.rotation);
 		Frames(1);
-		Same(Quaternion.Euler(0, 0, -40), spinner.transform.rotation);
+		Same(Quaternion.Euler(0, 0, -20), spinner.transform.rotation);
 	}
 
 	[Fact]

@@ -43,7 +43,7 @@ public class ShopTests : SceneTest {
 	}
 
 	[Fact]
-	public void ExtraShowsStoredCoinAsItIs () {
+	public void ExtraShowsStoredCoinWithTheShopOffset () {
 		var none = Add<BuyExtra>();
 		none.coinTxt = Add<Text>();
 		Frames(1);
@@ -52,6 +52,6 @@ public class ShopTests : SceneTest {
 		stored.coinTxt = Add<Text>();
 		Frames(1);
 		Assert.Equal("0", none.coinTxt.text);
-		Assert.Equal("-28", stored.coinTxt.text);
+		Assert.Equal("100", stored.coinTxt.text);
 	}
 }

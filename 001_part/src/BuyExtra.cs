@@ -17,9 +17,9 @@ public class BuyExtra : MonoBehaviour {
 			PlayerPrefs.Save();
 		}
 
-		// Shows the stored coin value as it is, or 0 when the key is absent.
-		coin = PlayerPrefs.GetInt("coin", 0 );
-		coinTxt.text = coin + "";
+		// Shows the stored coin value plus 128, as the shop does, so the default of -128 shows as 0.
+		coin = PlayerPrefs.GetInt("coin", -128 );
+		coinTxt.text = coin + 128 + "";
 	}
 	
 	 

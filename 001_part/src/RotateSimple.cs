@@ -4,8 +4,10 @@ using System.Collections;
 public class RotateSimple : MonoBehaviour {
 
 	public float RotateSpeed =90;
+	bool started;
 
  	IEnumerator Start () {
+		started = true;
 
 		while(true){
 			// Each step turns RotateSpeed degrees about -Z. A wait never ends before the next
@@ -16,7 +18,9 @@ public class RotateSimple : MonoBehaviour {
 	}
 
 	 void OnEnable () {
-		StartCoroutine(Again());
+		// Start runs the first loop; a loop stopped by SetActive(false) starts again here.
+		if(started)
+			StartCoroutine(Again());
 	}
 
 	 IEnumerator Again () {

@@ -57,4 +57,9 @@ public class GoogleAdmobAutoRunner : MonoBehaviour
     {
          this.rewardBasedVideo.Show();
     }
+
+    public void OnDestroy()
+    {
+        this.rewardBasedVideo.OnAdLoaded -= this.HandleRewardBasedVideoLoaded;
+    }
 }
