@@ -8,35 +8,34 @@ public class IfLangChange : MonoBehaviour {
 
 	// Use this for initialization
 	void Awake () {
-		bool bam = true;
 		
 		// Language hiding applies only once a language is stored. Any stored value other than "fa"
 		// counts as English.
 		if(ActivIfFinsih == false &&
 			PlayerPrefs.HasKey("lang")){
 			if (PlayerPrefs.GetString("lang") != "fa" &&
-				DeactivIfEng ==	bam			) {
+				DeactivIfEng == true) {
 				gameObject.SetActive(false);
 			}
 			
 			if (PlayerPrefs.GetString("lang") == "fa" &&
-				DeactivIfFa ==	bam			) {
+				DeactivIfFa == true) {
 				gameObject.SetActive(false);
 			}
 		}
 		// With ActivIfFinsih set, the object stays only when "end" is "1", and then the same
 		// language rules apply.
-		if(ActivIfFinsih == bam ) {
+		if(ActivIfFinsih == true) {
 			if(PlayerPrefs.HasKey("end") && 
 				PlayerPrefs.GetString("end") == "1" ){
 				if(PlayerPrefs.HasKey("lang")  ){
 					if (PlayerPrefs.GetString("lang") != "fa" &&
-					    DeactivIfEng ==	bam			) {
+					    DeactivIfEng == true) {
 						gameObject.SetActive(false);
 					}
 					
 					if (PlayerPrefs.GetString("lang") == "fa" &&
-					    DeactivIfFa ==	bam			) {
+					    DeactivIfFa == true) {
 						gameObject.SetActive(false);
 					}
 				}

@@ -10,8 +10,7 @@ public class LangSetter : MonoBehaviour {
 	/// This runs in Awake, so enabling the object stores the choice at once.
 	/// </summary>
 	void Awake () {
-		bool bam = true;
-		if(SetToFarsi == bam ){
+		if(SetToFarsi == true){
 			PlayerPrefs.SetString("lang" , "fa") ;
 			PlayerPrefs.Save();
 		}else {

@@ -57,8 +57,6 @@ public class RotateCameraBySensor : MonoBehaviour {
 			if(gyroBool){
 				Quaternion camRot = gyro.attitude * rotFix;
 				transform.localRotation = camRot;
-				Vector3 dirw = camRot * Vector3.up;
-				dirw.y=0;
  
 				if (Input.GetMouseButton(0))
 					GetComponent<Camera> ().fieldOfView =60 ;
@@ -81,15 +79,15 @@ public class RotateCameraBySensor : MonoBehaviour {
 
 			// Pitch comes from YyDif first, then the slider value replaces it when SliderObj is
 			// set, and roll is forced to zero.
-			transform.eulerAngles = transform.eulerAngles 
+			transform.eulerAngles
 				= new Vector3(YyDif, transform.eulerAngles.y, transform.eulerAngles.z);
 
 			if(SliderObj){
-				transform.eulerAngles = transform.eulerAngles 
+				transform.eulerAngles
 					= new Vector3(SliderObj. GetComponent<Slider>().value, transform.eulerAngles.y, transform.eulerAngles.z);
 				}
 
-			transform.eulerAngles = transform.eulerAngles 
+			transform.eulerAngles
 				= new Vector3( transform.eulerAngles.x,transform.eulerAngles.y, 0);
 
 			if (Input.GetMouseButton(0))

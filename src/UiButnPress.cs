@@ -15,10 +15,9 @@ public class UiButnPress : MonoBehaviour , IPointerDownHandler  , IPointerUpHand
  
 	// Update is called once per frame
 	void Update () {
-	bool bem = true;
 
 		if(VerticalMove == false &&
-		   MoveIt == bem
+		   MoveIt == true
 		   ){
 			// Speed is in units per second because it is scaled by frame time. A negative speed
 			// moves left or down.
@@ -27,8 +26,8 @@ public class UiButnPress : MonoBehaviour , IPointerDownHandler  , IPointerUpHand
 	                                      Obj.transform.position.z );
 		}
 
-		if(VerticalMove == bem  &&
-		   MoveIt == bem)
+		if(VerticalMove == true  &&
+		   MoveIt == true)
 		{
 			Obj.transform.position = new Vector3(Obj.transform.position.x  ,
 			                                     Obj.transform.position.y + (speed*Time.deltaTime) , 
