@@ -8,8 +8,8 @@ public class AdjustEventRunGame : MonoBehaviour {
     void Start () {
 		if(CheckOncePerInstall == false && CheckOnStart == true)
         {
-            AdjustEvent adjustEvent1 = new AdjustEvent(EventToken);
-            Adjust.trackEvent(adjustEvent1);
+            AdjustEvent adjustEvent = new AdjustEvent(EventToken);
+            Adjust.trackEvent(adjustEvent);
         }
 
 		if(CheckOncePerInstall == true && PlayerPrefs.HasKey("FirstRunningGame") == false && CheckOnStart == true)
@@ -17,8 +17,8 @@ public class AdjustEventRunGame : MonoBehaviour {
 			// The key persists across launches, so this branch fires once per install.
 			PlayerPrefs.SetInt("FirstRunningGame", 1);
 
-			AdjustEvent adjustEvent2 = new AdjustEvent(EventToken);
-            Adjust.trackEvent(adjustEvent2);
+			AdjustEvent adjustEvent = new AdjustEvent(EventToken);
+            Adjust.trackEvent(adjustEvent);
 		}
 	}
 
@@ -28,8 +28,8 @@ public class AdjustEventRunGame : MonoBehaviour {
         // fire.
         if (CheckOnStart == false)
         {
-            AdjustEvent adjustEvent3 = new AdjustEvent(EventToken);
-            Adjust.trackEvent(adjustEvent3);
+            AdjustEvent adjustEvent = new AdjustEvent(EventToken);
+            Adjust.trackEvent(adjustEvent);
         }
     }
 }

@@ -60,12 +60,12 @@ public class GoogleAdmobCuber : MonoBehaviour
     public void RequestRewardBasedVideo()
     {
 
-        string adUnityId = "ca-app-pub-0000000000000000/0000000000"; //change this to your account id
+        string adUnitId = "ca-app-pub-0000000000000000/0000000000"; //change this to your account id
 
         // Drops any reward that Update has not handled yet, so only a reward raised after this
         // request grants a coin.
         isRewarded = false;
-        this.rewardBasedVideo.LoadAd(this.CreateAdRequest(), adUnityId);
+        this.rewardBasedVideo.LoadAd(this.CreateAdRequest(), adUnitId);
         AdState.text = "Loading Ad...";
     }
 

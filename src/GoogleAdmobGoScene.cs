@@ -65,9 +65,9 @@ public class GoogleAdmobGoScene : MonoBehaviour
     {
         if (isRewarded == false)
         {
-            string adUnityId = "ca-app-pub-0000000000000000/0000000000"; //change this to your account id
+            string adUnitId = "ca-app-pub-0000000000000000/0000000000"; //change this to your account id
 
-            this.rewardBasedVideo.LoadAd(this.CreateAdRequest(), adUnityId);
+            this.rewardBasedVideo.LoadAd(this.CreateAdRequest(), adUnitId);
             AdState.text = "Loading Ad...";
         }
 

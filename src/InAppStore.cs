@@ -147,7 +147,7 @@ public class InAppStore : MonoBehaviour, IBillingListener
 		txtResult.text = "errorCode: " + errorCode + ", " + errorMessage + "\n" + txtResult.text;
 	}
 
-	public void ShowSkuDetails (List<ProductDetail> pruductDetails)
+	public void ShowSkuDetails (List<ProductDetail> productDetails)
 	{
 
 	}
